@@ -1,0 +1,139 @@
+using UnityEngine;
+using System.Xml.Serialization;
+using System.Xml.Schema;
+using UnityEngine.UI;
+using UnityEngine.SceneManagement;
+
+public partial class GameManager : MonoBehaviour
+{
+	void MakeBuyButtonPipas()
+	{
+		int i = 0;
+		foreach(BuyPipa _bt in MakeButtonPipas)
+		{
+
+			// A zero entry means this kite is not bought yet, so only then does it get a shop
+			// button.
+			if(_PipaBuyList[i] == 0)
+			{
+
+				GameObject _td = Instantiate(buttonInventary) as GameObject;
+
+				InventoryButton Inv = _td.GetComponent<InventoryButton>();
+
+				Inv.Y_Item_image.sprite = _bt.Background;
+				Inv.Y_Colecao.sprite = _bt.ColecaoItem;
+				Inv.Y_Raridade.sprite = _bt.Raridade;
+				Inv.Y_ButtonEvent.onClick = _bt.b_event ; 
+
+
+				_td.transform.SetParent(Parent_Pipas);
+				// SetParent keeps the world position, so the local position, scale and rotation
+				// are reset after parenting.
+				_td.GetComponent<RectTransform>().localPosition = new Vector3(0f,0f,0f);
+
+				_td.transform.localScale = new Vector3(1f,1f,1f);
+				_td.transform.localRotation = new Quaternion(0f,0f,0f,0f);
+				
+				
+				
+			}
+			// i advances for every entry, bought or not, so it stays aligned with the index in
+			// _PipaBuyList.
+			i++;
+		}
+	}
+
+	void MakeBuyButton()
+	{
+		int i = 0;
+		foreach(BuyPipa _bt in MakeButtonBuy)
+		{
+
+			if(_PapelBuyList[i] == 0)
+			{
+
+				GameObject _td = Instantiate(buttonInventary) as GameObject;
+
+				InventoryButton Inv = _td.GetComponent<InventoryButton>();
+
+				Inv.Y_Item_image.sprite = _bt.Background;
+				Inv.Y_Colecao.sprite = _bt.ColecaoItem;
+				Inv.Y_Raridade.sprite = _bt.Raridade;
+				Inv.Y_ButtonEvent.onClick = _bt.b_event ; 
+
+
+				_td.transform.SetParent(Paises);
+				_td.GetComponent<RectTransform>().localPosition = new Vector3(0f,0f,0f);
+
+				_td.transform.localScale = new Vector3(1f,1f,1f);
+				_td.transform.localRotation = new Quaternion(0f,0f,0f,0f);
+				
+				
+				
+			}
+			i++;
+		}
+	}
+
+
+	public void Default(int IdDefault)
+	{
+		audioSource.PlayOneShot(Clipes[0]);
+		if(Application.loadedLevelName == "Inventario")
+		{
+		if(IdDefault >=0 && IdDefault < 16)
+		{
+
+			for (int i = 0; i < _Corpos.Length; i++)
+			{
+				_Corpos[i].material = _PapelDefault[IdDefault];
+				// Only direct children are checked for CorpoAlternativo.
+				foreach(Transform _tt in _Corpos[i].transform)
+				{
+					if(_tt.name == "CorpoAlternativo")
+					{
+						_tt.GetComponent<Renderer>().material = _PapelDefault[IdDefault];
+					}
+				}
+				IsDefault = 1;
+				LoadCorpo = IdDefault;
+				AtributoAcess.PesoPapel = PipasDefault[IdDefault].Peso;
+			}
+
+		}
+		else
+			if(IdDefault > 2)
+		{
+
+					LoadLinha = 0;
+				CarretelMaterial.material.color = CarretelColorsDefault[0];
+		LineRenderAcess.SetColors(CarretelColorsDefault[0], CarretelColorsDefault[0]);
+				
+			}
+}
+
+	}
+
+
+
+	public void BuyLinha(string Id)
+	{
+		if(Application.loadedLevelName == "FazerPipa")
+		{
+		}
+
+	}
+
+
+
+	public void iWantBuyPapel(int _type)
+	{
+		string _confirmacaoComplete = S_Confirmacao+"III";
+		// type is set before BuyPapel runs, so the purchase uses this paper type.
+		type = _type;
+		BuyPapel(_confirmacaoComplete);
+
+
+	}
+}
