@@ -136,4 +136,56 @@ public partial class GameManager : MonoBehaviour
 
 
 	}
+
+	public bool HasConnection()
+	{
+		return Application.internetReachability != NetworkReachability.NotReachable;
+	}
+
+	/// <summary>
+	/// Shows the tail of that index among the inventory's tails and hides the others.
+	/// </summary>
+	public void ChangeRabiola(int rabiola)
+	{
+		for (int i = 0; i < inventoryAcess.Rabiola.Length; i++)
+		{
+			inventoryAcess.Rabiola[i].SetActive(i == rabiola);
+		}
+	}
+
+	/// <summary>
+	/// "Primario" paints the odd segments of the current tail (Rabiola1, Rabiola3, ...) with
+	/// RabiolaColors[cor], and "Secundaria" the even ones. Any other value changes nothing.
+	/// </summary>
+	public void ChangeColor(string parte, int cor)
+	{
+		foreach (Transform segmento in inventoryAcess.Rabiola[CurrentRabiola].transform.FindChild("Rabiola"))
+		{
+			int numero = int.Parse(segmento.name.Substring("Rabiola".Length));
+			if ((parte == "Primario" && numero % 2 == 1) || (parte == "Secundaria" && numero % 2 == 0))
+			{
+				segmento.GetComponent<Renderer>().material.color = RabiolaColors[cor];
+			}
+		}
+	}
+
+	/// <summary>
+	/// Shows decoration detalhe of MakeButtonDetalhes (array 0), MakeButtonDetalhesTimes (1) or
+	/// MakeButtonDetalhesDocinhos (2) on the kite.
+	/// </summary>
+	public void ChangeDetalhe(int array, int detalhe)
+	{
+		if (array == 0)
+		{
+			localDetalhe.sprite = MakeButtonDetalhes[detalhe].ImageItem;
+		}
+		else if (array == 1)
+		{
+			localDetalhe.sprite = MakeButtonDetalhesTimes[detalhe].ImageItem;
+		}
+		else if (array == 2)
+		{
+			localDetalhe.sprite = MakeButtonDetalhesDocinhos[detalhe].ImageItem;
+		}
+	}
 }
