@@ -111,6 +111,7 @@ public partial class GameManager : MonoBehaviour
 		LineRenderAcess.SetColors(CarretelColorsDefault[0], CarretelColorsDefault[0]);
 				
 			}
+		SalvarInventario();
 }
 
 	}
@@ -187,5 +188,24 @@ public partial class GameManager : MonoBehaviour
 		{
 			localDetalhe.sprite = MakeButtonDetalhesDocinhos[detalhe].ImageItem;
 		}
+	}
+
+	/// <summary>
+	/// Saves what the inventory has equipped, under the keys that Awake reads back.
+	/// </summary>
+	void SalvarInventario()
+	{
+		PlayerPrefs.SetInt("SaveCorpo", LoadCorpo);
+		PlayerPrefs.SetInt("IsDefault", IsDefault);
+		PlayerPrefs.SetInt("SaveLinhaCorpo", LoadLinha);
+		PlayerPrefs.SetInt("CurrentLinha", CurrentLinha);
+		PlayerPrefs.SetInt("CurrentAtributoLinha", CurrentAtributoLinha);
+		PlayerPrefs.SetInt("CurrentPipa", CurrentPipa);
+		PlayerPrefs.SetInt("CurrentCarretel", CurrentCarretel);
+		PlayerPrefs.SetInt("IsDefaultCarretel", IsDefaultCarretel);
+		PlayerPrefs.SetInt("showRabiola", showRabiola);
+		PlayerPrefs.SetInt("pintarRabiola", inventoryAcess.pintarRabiola);
+		PlayerPrefs.SetInt("CorPrimaria", CurrentRabiola_Cores[0]);
+		PlayerPrefs.SetInt("CorSecundaria", CurrentRabiola_Cores[1]);
 	}
 }

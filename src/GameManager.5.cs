@@ -1007,7 +1007,7 @@ public partial class GameManager : MonoBehaviour {
 								_PapelBuyListColecaoElemental [int.Parse (getId)] = 1;
 								Ouro -= MakeButtonBuyElemental [int.Parse (getId)].PriceOuro;
 								for (int i = 0; i < _PapelBuyListColecaoElemental.Length; i++) {
-									PlayerPrefs.SetInt ("_PapelBuyListColecaoElemental" + int.Parse (getId), _PapelBuyListColecaoElemental [int.Parse (getId)]);
+									PlayerPrefs.SetInt ("PapelPipaColecaoElemental" + int.Parse (getId), _PapelBuyListColecaoElemental [int.Parse (getId)]);
 								}
 								PlayerPrefs.SetInt ("Ouro", Ouro);
 								ComprouParabens.SetActive (true);
@@ -1808,6 +1808,7 @@ public partial class GameManager : MonoBehaviour {
 				inventoryAcess.CurrentDetalhe = int.Parse (getId);;
 				AtributoAcess.PesoRabiola = MakeButtonDetalhesDocinhos [int.Parse (getId)].PesoRabiola;
 			}
+			SalvarInventario ();
 		}
 	}
 }

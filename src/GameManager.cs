@@ -385,6 +385,7 @@ public partial class GameManager : MonoBehaviour
 
 	public void CheckAudio()
 	{
+		AudioListener.volume = AudioOn ? 1f : 0f;
 	}
 
 	public void OpenFacebook()
