@@ -2,7 +2,6 @@
 // GameManager's inspector would hold them, then calls Awake and Start as Unity does when it loads
 // the scene. Scene files are not written; the art is blank placeholders that have only a name.
 using System;
-using System.Collections;
 using System.Collections.Generic;
 using System.Reflection;
 using UnityEngine;
