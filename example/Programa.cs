@@ -91,6 +91,7 @@ public static class Programa
 			Console.WriteLine($"  tail {rabiola.name} shown at {rabiola.transform.position}, hinged to {ancora?.transform.parent.name}: {string.Join(" ", cores)}");
 		}
 		Console.WriteLine($"  decoration {gm.localDetalhe.sprite?.name}, {Visivel(gm._Corpos[gm.CurrentPipa].transform.parent.FindChild("Detalhe").gameObject)}");
+		Console.WriteLine($"  home: name \"{gm.meuNome.text}\", resolution check {gm.CheckResolution.sprite?.name}, gift {(gm.PresenteButton.interactable ? "enabled" : "disabled")}");
 		foreach (Transform painel in paineis ? Cena.Paineis(gm) : new List<Transform>())
 		{
 			IEnumerable<string> botoes = painel.Cast<Transform>().Select((b, i) => $"{i + 1} {Rotulo(b)}");

@@ -1174,13 +1174,8 @@ public partial class GameManager : MonoBehaviour {
 								Conecte.SetActive (true);
 							}
 						}
-					} else if (type == 1 && HasConnection()) {
-						// Reached only when type is 1 and HasConnection() returned true. Without a
-						// connection, a gold purchase of these reels does nothing, and the Conecte
-						// panel does not open.
+					} else if (type == 1) {
 						if (MakeButtonCarreteis_6 [int.Parse (getId)].PriceOuro <= Ouro) {
-							// Given the outer check, this condition reduces to HasConnection(),
-							// which is already true here.
 							if (HasConnection() && !MakeButtonCarreteis_6 [int.Parse (getId)].IsPromocao || HasConnection() && MakeButtonCarreteis_6 [int.Parse (getId)].IsPromocao) {
 								_CarretelBuyList [int.Parse (getId)] = 1;
 								Ouro -= MakeButtonCarreteis_6 [int.Parse (getId)].PriceOuro;

@@ -385,7 +385,7 @@ public partial class GameManager : MonoBehaviour
 
 	public void CheckAudio()
 	{
-		AudioListener.volume = AudioOn ? 1f : 0f;
+		AudioListener.volume = AudioOn ? 0f : 1f;
 	}
 
 	public void OpenFacebook()

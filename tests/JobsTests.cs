@@ -251,12 +251,15 @@ public class JobsTests : Jogo
 	public void Job16_SoundOnOrOff()
 	{
 		GameManager gm = Cena.Carregar("Build");
-
-		gm.AudioIsOn();
 		Assert.Equal(1f, AudioListener.volume);
 
 		gm.AudioIsOn();
 		Assert.Equal(0f, AudioListener.volume);
+		Cena.Carregar("Festival");
+		Assert.Equal(0f, AudioListener.volume);
+
+		gm.AudioIsOn();
+		Assert.Equal(1f, AudioListener.volume);
 	}
 
 	[Fact]

@@ -78,6 +78,20 @@ public class RulesTests : Jogo
 		Assert.Equal(comprou ? 1 : 0, PlayerPrefs.GetInt("PapelPipaColecaoRua0"));
 	}
 
+	[Fact]
+	public void GoldReelOfTheFirstGroupNeedsAConnection()
+	{
+		Guardar(("Ouro", 1));
+		GameManager gm = Cena.Carregar("Loja");
+		Application.internetReachability = NetworkReachability.NotReachable;
+		Apertar(gm, "Parent_Carretel0", "Carreteis_60");
+
+		gm.iWantBuyPapel(1);
+
+		Assert.True(gm.Conecte.activeSelf);
+		Assert.Equal((1, 0), (GameManager.Ouro, PlayerPrefs.GetInt("Carretel0")));
+	}
+
 	// What a purchase saves is what Awake reads back: after a reload the item is no longer for sale.
 	[Theory]
 	[InlineData("Paises", 0)]
