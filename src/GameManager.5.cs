@@ -464,7 +464,7 @@ public partial class GameManager : MonoBehaviour {
 					Atributo_1_Descricao.text = "Cor ";
 					Atributo_2_Descricao.text = "-- ";
 					if (TipoItem == "0") {
-						ImagemLocal.sprite = MakeButtonRabiolas_Colors [int.Parse (getId)].ColecaoItem;
+						ImagemLocal.sprite = MakeButtonRabiolas_Colors [int.Parse (getId)].ImageItem;
 						NameLocal.text = MakeButtonRabiolas_Colors [int.Parse (getId)].Name;
 						PriceLocal.text = MakeButtonRabiolas_Colors [int.Parse (getId)].Cost;
 						PriceLocal_Ouro.text = MakeButtonRabiolas_Colors [int.Parse (getId)].PriceOuro.ToString ();
