@@ -16,23 +16,19 @@ public partial class GameManager : MonoBehaviour {
 		// Category digit: 1 paper, 2 line, 3 kite frame, 4 tail, 5 reel, 6 line upgrade, 7 tail
 		// colour, 8 decoration. Any other digit matches no branch below. Id must be at least five
 		// characters, or this indexing throws before anything else runs.
-		string IsWorking = Id [4].ToString ();
-		// This is the same character as TipoItem. The shop path compares TipoItem and the
-		// inventory path compares Trataitem.
-		string Trataitem = Id [3].ToString ();
+		string Categoria = Id [4].ToString ();
+		// The collection digit within the category.
+		string TipoItem = Id [3].ToString ();
 		// Always exactly two characters, so indexes run from 0 to 99 and a one-digit index needs a
 		// leading zero ("07"). A non-digit here makes every int.Parse below throw. Each array
 		// indexed with this value must have an element at that index.
 		string getId = Id.Substring(0,2);
-		string getTipo = Id.Substring(3);
 		// Empty for a five-character Id, which means preview. Any longer Id means purchase, and
 		// the content of the extra text is never read.
 		string getSave = Id.Substring(5);
 		// Read only when previewing a kite frame. '-' shows the PipaRenderer model and 'x' shows
 		// the PipaRenderer_GameObject one.
 		string finish = Id [2].ToString ();
-		// Always equals Id[3], the collection digit.
-		string TipoItem = getTipo.Substring (0, 1);
 		// Plays on every call that gets past parsing, in any scene and whether the step below does
 		// anything or not.
 		audioSource.PlayOneShot (Clipes [0]);
@@ -43,7 +39,7 @@ public partial class GameManager : MonoBehaviour {
 		// spending anything. The purchase block below runs in the same call, but every branch
 		// there requires a non-empty suffix, so one call either previews or buys, never both.
 		if (getSave == string.Empty) {
-				if (IsWorking == "1") {
+				if (Categoria == "1") {
 					// Each of the ten paper collections, 0 to 9, has its own data array and its
 					// own material array, both indexed by the same number, so both must hold that
 					// index. A collection digit outside 0 to 9 leaves the panel unchanged but
@@ -250,7 +246,7 @@ public partial class GameManager : MonoBehaviour {
 					// the last item shown in any category.
 					S_Confirmacao = Id;
 				// LINHA
-			} else if (IsWorking == "2") {
+			} else if (Categoria == "2") {
 					// These labels are set before the collection check. An unknown collection
 					// digit still changes them while the old values stay beside them.
 					Atributo_1_Descricao.text = "Resistência: ";
@@ -269,7 +265,7 @@ public partial class GameManager : MonoBehaviour {
 						CarretelMaterial.material.color = CarretelColors [int.Parse (getId)];
 					}
 					S_Confirmacao = Id;
-			} else if (IsWorking == "3") {
+			} else if (Categoria == "3") {
 				Atributo_1_Descricao.text = "Peso da armação: ";
 				Atributo_2_Descricao.text = "Velocidade: ";
 					if (TipoItem == "0") {
@@ -304,7 +300,7 @@ public partial class GameManager : MonoBehaviour {
 						}
 					}
 					S_Confirmacao = Id;
-				} else if (IsWorking == "4") {
+				} else if (Categoria == "4") {
 					Atributo_1_Descricao.text = "Peso da Rabiola: ";
 					Atributo_2_Descricao.text = "Resistência: ";
 					if (TipoItem == "0") {
@@ -323,7 +319,7 @@ public partial class GameManager : MonoBehaviour {
 					ChangeRabiola (int.Parse (getId));
 					S_Confirmacao = Id;
 				// MODELO DO CARRETEL
-				} else if (IsWorking == "5") {
+				} else if (Categoria == "5") {
 					Atributo_1_Descricao.text = "Descarregar Linha: ";
 					Atributo_2_Descricao.text = "Velocidade: +";
 					if (TipoItem == "0") {
@@ -442,7 +438,7 @@ public partial class GameManager : MonoBehaviour {
 
 					S_Confirmacao = Id;
 				// ATRIBUTO DA LINHA
-			} else if (IsWorking == "6") {
+			} else if (Categoria == "6") {
 					Atributo_1_Descricao.text = "Resistência: ";
 					Atributo_2_Descricao.text = "Corte: +";
 					if (TipoItem == "0") {
@@ -459,7 +455,7 @@ public partial class GameManager : MonoBehaviour {
 						CarretelMaterial.material.SetTexture ("_MainTex", MateriaisAtributosLinha [int.Parse (getId)]);
 					}
 					S_Confirmacao = Id;
-			} else if (IsWorking == "7") {
+			} else if (Categoria == "7") {
 					// Tail colours carry no stats, so both values show "--".
 					Atributo_1_Descricao.text = "Cor ";
 					Atributo_2_Descricao.text = "-- ";
@@ -474,7 +470,7 @@ public partial class GameManager : MonoBehaviour {
 						Atributo_2.text = "--";
 					}
 					S_Confirmacao = Id;
-			}else if (IsWorking == "8") {
+			}else if (Categoria == "8") {
 					Atributo_1_Descricao.text = "Peso: ";
 					Atributo_2_Descricao.text = "Resistencia: +";
 					if (TipoItem == "0") {
@@ -525,7 +521,7 @@ public partial class GameManager : MonoBehaviour {
 		// COMPRANDO O PAPEL ---------------------------------------------------------------------------------
 
 		// COMPRANDO PAPEL NORMAL
-		if (IsWorking == "1") {
+		if (Categoria == "1") {
 				// Every purchase branch requires text after the fifth character. The `type` field
 				// selects the currency: 0 pays Price from Dinheiro, and 1 pays PriceOuro from
 				// Ouro. Any other value buys nothing and shows nothing.
@@ -1023,7 +1019,7 @@ public partial class GameManager : MonoBehaviour {
 					}
 				}
             // Comprar Linha
-            } else if (IsWorking == "2") {
+            } else if (Categoria == "2") {
 				// NORMAL
 				if (TipoItem == "0" && getSave != string.Empty) {
 					
@@ -1069,7 +1065,7 @@ public partial class GameManager : MonoBehaviour {
 				}
 
 			// Comprar Pipa
-			} else if (IsWorking == "3") {
+			} else if (Categoria == "3") {
 				if (TipoItem == "0" && getSave != string.Empty) {
 					if (type == 0) {
 						if (MakeButtonPipas [int.Parse (getId)].Price <= Dinheiro) {
@@ -1106,7 +1102,7 @@ public partial class GameManager : MonoBehaviour {
 				}
 
 			// Comprar Rabiola
-			} else if (IsWorking == "4") {
+			} else if (Categoria == "4") {
 				if (TipoItem == "0" && getSave != string.Empty) {
 					if (type == 0) {
 						if (MakeButtonRabiolas [int.Parse (getId)].Price <= Dinheiro) {
@@ -1152,7 +1148,7 @@ public partial class GameManager : MonoBehaviour {
 
 
 			// Comprar carretel
-			} else if (IsWorking == "5") {
+			} else if (Categoria == "5") {
 				if (TipoItem == "0" && getSave != string.Empty) {
 					if (type == 0) {
 						if (MakeButtonCarreteis_6 [int.Parse (getId)].Price <= Dinheiro) {
@@ -1316,7 +1312,7 @@ public partial class GameManager : MonoBehaviour {
 					}
 
 			// Compra atributos da linha 
-			} else if (IsWorking == "6") {
+			} else if (Categoria == "6") {
 				if (TipoItem == "0" && getSave != string.Empty) {
 					if (type == 0) {
 						if (MakeButtonLinhas_Atributos [int.Parse (getId)].Price <= Dinheiro) {
@@ -1354,7 +1350,7 @@ public partial class GameManager : MonoBehaviour {
 						}
 					}
 				}
-			} else if (IsWorking == "7") {
+			} else if (Categoria == "7") {
 				if (TipoItem == "0" && getSave != string.Empty) {
 					if (type == 0) {
 						if (MakeButtonRabiolas_Colors [int.Parse (getId)].Price <= Dinheiro) {
@@ -1389,7 +1385,7 @@ public partial class GameManager : MonoBehaviour {
 						}
 					}
 				}
-			} else if (IsWorking == "8") {
+			} else if (Categoria == "8") {
 				if (TipoItem == "0" && getSave != string.Empty) {
 					if (type == 0) {
 						if (MakeButtonDetalhes [int.Parse (getId)].Price <= Dinheiro) {
@@ -1501,7 +1497,7 @@ public partial class GameManager : MonoBehaviour {
 	else if (Application.loadedLevelName == "Inventario") {
 			// Equip path: no currency changes here. The choice is kept in fields such as
 			// LoadCorpo, IsDefault, CurrentPipa and CurrentCarretel.
-			if (Trataitem == "0" && IsWorking == "1") {
+			if (TipoItem == "0" && Categoria == "1") {
 				// These field writes sit inside the loop, so with an empty _Corpos the weight,
 				// LoadCorpo and IsDefault keep their old values.
 				for (int i = 0; i < _Corpos.Length; i++) {
@@ -1518,7 +1514,7 @@ public partial class GameManager : MonoBehaviour {
 					// set here. LoadCorpo alone does not identify the paper without it.
 					IsDefault = 0;
 				}
-			} else if (Trataitem == "1" && IsWorking == "1") {
+			} else if (TipoItem == "1" && Categoria == "1") {
 				for (int i = 0; i < _Corpos.Length; i++) {
 					_Corpos [i].material = _PapelTimes[int.Parse(getId)];
 					foreach (Transform child in _Corpos[i].transform) {
@@ -1530,7 +1526,7 @@ public partial class GameManager : MonoBehaviour {
 					LoadCorpo = int.Parse (getId);
 					IsDefault = 2;
 				}
-			} else if (Trataitem == "2" && IsWorking == "1") {
+			} else if (TipoItem == "2" && Categoria == "1") {
 				for (int i = 0; i < _Corpos.Length; i++) {
 					_Corpos [i].material = _PapelColecaoRua [int.Parse (getId)];
 					foreach (Transform child in _Corpos[i].transform) {
@@ -1542,7 +1538,7 @@ public partial class GameManager : MonoBehaviour {
 					LoadCorpo = int.Parse (getId);
 					IsDefault = 3;
 				}
-			} else if (Trataitem == "3" && IsWorking == "1") {
+			} else if (TipoItem == "3" && Categoria == "1") {
 				for (int i = 0; i < _Corpos.Length; i++) {
 					_Corpos[i].material = _PapelColecaoHerois[int.Parse(getId)];
 					foreach (Transform child in _Corpos[i].transform) {
@@ -1554,7 +1550,7 @@ public partial class GameManager : MonoBehaviour {
 					LoadCorpo = int.Parse (getId);
 					IsDefault = 4;
 				}
-			} else if (Trataitem == "4" && IsWorking == "1") {
+			} else if (TipoItem == "4" && Categoria == "1") {
 				for (int i = 0; i < _Corpos.Length; i++) {
 					_Corpos[i].material = _PapelRandom1[int.Parse(getId)];
 					foreach (Transform child in _Corpos[i].transform) {
@@ -1566,7 +1562,7 @@ public partial class GameManager : MonoBehaviour {
 					LoadCorpo = int.Parse (getId);
 					IsDefault = 5;
 				}
-			}else if (Trataitem == "5" && IsWorking == "1") {
+			}else if (TipoItem == "5" && Categoria == "1") {
 				for (int i = 0; i < _Corpos.Length; i++) {
 					_Corpos[i].material = _PapelMosaico[int.Parse(getId)];
 					foreach (Transform child in _Corpos[i].transform) {
@@ -1578,7 +1574,7 @@ public partial class GameManager : MonoBehaviour {
 					LoadCorpo = int.Parse (getId);
 					IsDefault = 6;
 				}
-			} else if (Trataitem == "6" && IsWorking == "1") {
+			} else if (TipoItem == "6" && Categoria == "1") {
 				for (int i = 0; i < _Corpos.Length; i++) {
 					_Corpos[i].material = _PapelRandom2[int.Parse(getId)];
 					foreach (Transform child in _Corpos[i].transform) {
@@ -1590,7 +1586,7 @@ public partial class GameManager : MonoBehaviour {
 					LoadCorpo = int.Parse (getId);
 					IsDefault = 7;
 				}
-			} else if (Trataitem == "7" && IsWorking == "1") {
+			} else if (TipoItem == "7" && Categoria == "1") {
 				for (int i = 0; i < _Corpos.Length; i++) {
 					_Corpos[i].material = _PapelCores[int.Parse(getId)];
 					foreach (Transform child in _Corpos[i].transform) {
@@ -1602,7 +1598,7 @@ public partial class GameManager : MonoBehaviour {
 					LoadCorpo = int.Parse (getId);
 					IsDefault = 8;
 				}
-			} else if (Trataitem == "8" && IsWorking == "1") {
+			} else if (TipoItem == "8" && Categoria == "1") {
 				for (int i = 0; i < _Corpos.Length; i++) {
 					_Corpos[i].material = _PapelNatal[int.Parse(getId)];
 					foreach (Transform child in _Corpos[i].transform) {
@@ -1615,7 +1611,7 @@ public partial class GameManager : MonoBehaviour {
 					IsDefault = 9;
 				}
 			}
-			else if (Trataitem == "9" && IsWorking == "1") {
+			else if (TipoItem == "9" && Categoria == "1") {
 				for (int i = 0; i < _Corpos.Length; i++) {
 					_Corpos[i].material = _PapelElemental[int.Parse(getId)];
 					foreach (Transform child in _Corpos[i].transform) {
@@ -1627,7 +1623,7 @@ public partial class GameManager : MonoBehaviour {
 					LoadCorpo = int.Parse (getId);
 					IsDefault = 10;
 				}
-			}else if (Trataitem == "0" && IsWorking =="2") {
+			}else if (TipoItem == "0" && Categoria =="2") {
 				// This is the same colour array the shop preview uses. The LineRenderer gets the
 				// colour at both ends, so the line is one flat colour.
 				CarretelMaterial.material.color = CarretelColors [int.Parse (getId)];
@@ -1635,7 +1631,7 @@ public partial class GameManager : MonoBehaviour {
 				LineRenderAcess.SetColors (CarretelColors [int.Parse (getId)], CarretelColors [int.Parse (getId)]);
 				CurrentLinha = int.Parse (getId);
 				LoadLinha = 1;
-			} else if (Trataitem == "0" && IsWorking == "3") {
+			} else if (TipoItem == "0" && Categoria == "3") {
 			// Set before the loop because the loop and the tail reattachment below both read it.
 			CurrentPipa = int.Parse (getId);
 			// The chosen kite's grandparent object is shown at PipaPosition. Every other one is
@@ -1666,7 +1662,7 @@ public partial class GameManager : MonoBehaviour {
 			inventoryAcess.Rabiola [CurrentRabiola].transform.position = _Corpos[CurrentPipa].transform.parent.FindChild ("GameObject").position;
 			inventoryAcess.Rabiola [CurrentRabiola].transform.FindChild ("Rabiola").FindChild ("Rabiola1").GetComponent<HingeJoint>().connectedBody = _Corpos[CurrentPipa].transform.parent.FindChild ("GameObject").GetComponent<Rigidbody>();
 
-			}else if (IsWorking == "4") {
+			}else if (Categoria == "4") {
 			// Matches any collection digit. CurrentRabiola must be set here because a later kite
 			// frame change reattaches the tail at this index.
 			showRabiola = 0;
@@ -1677,7 +1673,7 @@ public partial class GameManager : MonoBehaviour {
 			// int.Parse here requires Id[3] to be a digit, while the other branches compare it as
 			// a string. Collection 1, or an item whose ID is 1, resets both tail colours to index
 			// 0.
-			if (int.Parse (Trataitem) == 1 || MakeButtonRabiolas [int.Parse (getId)].ID == 1) {
+			if (int.Parse (TipoItem) == 1 || MakeButtonRabiolas [int.Parse (getId)].ID == 1) {
 				ChangeColor ("Primario", 0);
 				ChangeColor ("Secundaria", 0);
 				}
@@ -1685,8 +1681,8 @@ public partial class GameManager : MonoBehaviour {
 				// The decoration branches write this same attribute, so whichever of the two was
 				// equipped last sets it.
 				AtributoAcess.PesoRabiola = MakeButtonRabiolas [int.Parse (getId)].PesoRabiola;
-		}else if (Trataitem == "0" && IsWorking == "5") {
-				// The index is relative to the group chosen by Trataitem. IsDefaultCarretel
+		}else if (TipoItem == "0" && Categoria == "5") {
+				// The index is relative to the group chosen by TipoItem. IsDefaultCarretel
 				// records that group, 0 to 3, so CurrentCarretel can be read against the right
 				// model array.
 				CurrentCarretel = int.Parse (getId);
@@ -1707,7 +1703,7 @@ public partial class GameManager : MonoBehaviour {
 					Modelos_Carreteis_Times [i].transform.gameObject.SetActive (false);
 				}
 				IsDefaultCarretel = 0;
-			}else if (Trataitem == "1" && IsWorking == "5") {
+			}else if (TipoItem == "1" && Categoria == "5") {
 				CurrentCarretel = int.Parse (getId);
 				for (int i = 0; i < Modelos_Carreteis_04.Length; i++) {
 					if (i == CurrentCarretel) {
@@ -1726,7 +1722,7 @@ public partial class GameManager : MonoBehaviour {
 					Modelos_Carreteis_Times [i].transform.gameObject.SetActive (false);
 				}
 				IsDefaultCarretel = 1;
-			}else if (Trataitem == "2" && IsWorking == "5") {
+			}else if (TipoItem == "2" && Categoria == "5") {
 				CurrentCarretel = int.Parse (getId);
 				for (int i = 0; i < Modelos_Carreteis_Estlizados.Length; i++) {
 					if (i == CurrentCarretel) {
@@ -1745,7 +1741,7 @@ public partial class GameManager : MonoBehaviour {
 					Modelos_Carreteis_Times [i].transform.gameObject.SetActive (false);
 				}
 				IsDefaultCarretel = 2;
-			}else if (Trataitem == "3" && IsWorking == "5") {
+			}else if (TipoItem == "3" && Categoria == "5") {
 				CurrentCarretel = int.Parse (getId);
 				for (int i = 0; i < Modelos_Carreteis_Times.Length; i++) {
 					if (i == CurrentCarretel) {
@@ -1764,13 +1760,13 @@ public partial class GameManager : MonoBehaviour {
 					Modelos_Carreteis_Estlizados [i].transform.gameObject.SetActive (false);
 				}
 				IsDefaultCarretel = 3;
-			} else if (Trataitem == "0" && IsWorking == "6") {
+			} else if (TipoItem == "0" && Categoria == "6") {
 				// Uses the same reel material the line colour tints, changing its texture rather
 				// than its colour.
 				CarretelMaterial.material.SetTexture ("_MainTex", MateriaisAtributosLinha [int.Parse (getId)]);
 				AtributoAcess.ResistenciaLinhaAtributo = MakeButtonLinhas_Atributos [int.Parse (getId)].ResistenciaLinha;
 				CurrentAtributoLinha = int.Parse (getId);
-			} else if (Trataitem == "0" && IsWorking == "7") {
+			} else if (TipoItem == "0" && Categoria == "7") {
 				// PrimarioOuSecundario picks the slot: "Primario" is [0] and "Secundaria" is [1].
 				// Any other value changes nothing.
 				if (PrimarioOuSecundario == "Primario") {
@@ -1780,7 +1776,7 @@ public partial class GameManager : MonoBehaviour {
 					CurrentRabiola_Cores [1] = int.Parse (getId);
 					ChangeColor (PrimarioOuSecundario, CurrentRabiola_Cores [1]);
 				}
-			}else if (Trataitem == "0" && IsWorking == "8") {
+			}else if (TipoItem == "0" && Categoria == "8") {
 				CurrentDetalhe = int.Parse (getId);
 				// CurrentArray must be set before ChangeDetalhe reads it. The values 0, 1 and 2
 				// match the three decoration arrays used in these branches.
@@ -1790,13 +1786,13 @@ public partial class GameManager : MonoBehaviour {
 				// This overwrites the PesoRabiola the tail branch sets, so the last tail or
 				// decoration equipped decides the value.
 				AtributoAcess.PesoRabiola = MakeButtonDetalhes [int.Parse (getId)].PesoRabiola;
-			} else if (Trataitem == "1" && IsWorking == "8") {
+			} else if (TipoItem == "1" && Categoria == "8") {
 				CurrentDetalhe = int.Parse (getId);
 				inventoryAcess.CurrentArray = 1;
 				ChangeDetalhe (inventoryAcess.CurrentArray, int.Parse (getId));
 				inventoryAcess.CurrentDetalhe = int.Parse (getId);;
 				AtributoAcess.PesoRabiola = MakeButtonDetalhesTimes [int.Parse (getId)].PesoRabiola;
-			} else if (Trataitem == "2" && IsWorking == "8") {
+			} else if (TipoItem == "2" && Categoria == "8") {
 				CurrentDetalhe = int.Parse (getId);
 				inventoryAcess.CurrentArray = 2;
 				ChangeDetalhe (inventoryAcess.CurrentArray, int.Parse (getId));
