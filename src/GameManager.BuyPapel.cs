@@ -1669,7 +1669,7 @@ public partial class GameManager : MonoBehaviour {
 			CurrentRabiola = int.Parse (getId);
 			ChangeRabiola (int.Parse (getId));
 
-				inventoryAcess.pintarRabiola = inventoryAcess.pintarRabiola = MakeButtonRabiolas [int.Parse (getId)].ID;
+				inventoryAcess.pintarRabiola = MakeButtonRabiolas [int.Parse (getId)].ID;
 			// int.Parse here requires Id[3] to be a digit, while the other branches compare it as
 			// a string. Collection 1, or an item whose ID is 1, resets both tail colours to index
 			// 0.
@@ -1782,7 +1782,7 @@ public partial class GameManager : MonoBehaviour {
 				// match the three decoration arrays used in these branches.
 				inventoryAcess.CurrentArray = 0;
 				ChangeDetalhe (inventoryAcess.CurrentArray, int.Parse (getId));
-				inventoryAcess.CurrentDetalhe = int.Parse (getId);;
+				inventoryAcess.CurrentDetalhe = int.Parse (getId);
 				// This overwrites the PesoRabiola the tail branch sets, so the last tail or
 				// decoration equipped decides the value.
 				AtributoAcess.PesoRabiola = MakeButtonDetalhes [int.Parse (getId)].PesoRabiola;
@@ -1790,13 +1790,13 @@ public partial class GameManager : MonoBehaviour {
 				CurrentDetalhe = int.Parse (getId);
 				inventoryAcess.CurrentArray = 1;
 				ChangeDetalhe (inventoryAcess.CurrentArray, int.Parse (getId));
-				inventoryAcess.CurrentDetalhe = int.Parse (getId);;
+				inventoryAcess.CurrentDetalhe = int.Parse (getId);
 				AtributoAcess.PesoRabiola = MakeButtonDetalhesTimes [int.Parse (getId)].PesoRabiola;
 			} else if (TipoItem == "2" && Categoria == "8") {
 				CurrentDetalhe = int.Parse (getId);
 				inventoryAcess.CurrentArray = 2;
 				ChangeDetalhe (inventoryAcess.CurrentArray, int.Parse (getId));
-				inventoryAcess.CurrentDetalhe = int.Parse (getId);;
+				inventoryAcess.CurrentDetalhe = int.Parse (getId);
 				AtributoAcess.PesoRabiola = MakeButtonDetalhesDocinhos [int.Parse (getId)].PesoRabiola;
 			}
 			SalvarInventario ();
