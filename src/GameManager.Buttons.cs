@@ -173,11 +173,11 @@ public partial class GameManager : MonoBehaviour {
     /// unowned entries (flag 0) in the Natal panel, and any other mode builds nothing. For example,
     /// flags {1, 0, 1} give two buttons in mode 0 and one in mode 1.
     /// </summary>
-    private void MakeColecao_Papel_Natal(int inventory_1ORLoja0)
+    private void MakeColecao_Papel_Natal(int inventory_0ORLoja1)
     {
         // One counter serves whichever branch runs, since exactly one branch runs per call.
         int i = 0;
-        if (inventory_1ORLoja0 == 0) {
+        if (inventory_0ORLoja1 == 0) {
             foreach (var VARIABLE in MakeButtonBuyNatal) {
                 if (_PapelBuyListColecaoNatal[i] == 1) {
                     var newButton = Instantiate(buttonInventary);
@@ -199,7 +199,7 @@ public partial class GameManager : MonoBehaviour {
 
             }
         }
-        else if (inventory_1ORLoja0 == 1)
+        else if (inventory_0ORLoja1 == 1)
         {
             foreach (var VARIABLE in MakeButtonBuyNatal) {
                 if (_PapelBuyListColecaoNatal[i] == 0) {
@@ -227,11 +227,11 @@ public partial class GameManager : MonoBehaviour {
     /// Unlike the paper collections, both modes parent to parent_Detalhes. Owned and unowned
     /// default details therefore end up in one panel, told apart only by which mode was called.
     /// </summary>
-    private void MakeColecao_Detalhe_Default(int inventory_1ORLoja0)
+    private void MakeColecao_Detalhe_Default(int inventory_0ORLoja1)
     {
         // _DetalheBuyList_Default must be parallel to MakeButtonDetalhes and at least as long.
         int i = 0;
-        if (inventory_1ORLoja0 == 0) {
+        if (inventory_0ORLoja1 == 0) {
             foreach (var VARIABLE in MakeButtonDetalhes) {
                 if (_DetalheBuyList_Default[i] == 1) {
                     var newButton = Instantiate(buttonInventary);
@@ -252,7 +252,7 @@ public partial class GameManager : MonoBehaviour {
 
             }
         }
-        else if (inventory_1ORLoja0 == 1)
+        else if (inventory_0ORLoja1 == 1)
         {
             foreach (var VARIABLE in MakeButtonDetalhes) {
                 if (_DetalheBuyList_Default[i] == 0) {
@@ -281,10 +281,10 @@ public partial class GameManager : MonoBehaviour {
     /// Owned sweets details share parent_Detalhes with the other detail collections, while unowned
     /// ones go to their own panel. Mode 0 shows flag 1 and mode 1 shows flag 0.
     /// </summary>
-    private void MakeColecao_Detalhe_Doces(int inventory_1ORLoja0)
+    private void MakeColecao_Detalhe_Doces(int inventory_0ORLoja1)
     {
         int i = 0;
-        if (inventory_1ORLoja0 == 0) {
+        if (inventory_0ORLoja1 == 0) {
             foreach (var VARIABLE in MakeButtonDetalhesDocinhos) {
                 if (_DetalheBuyList_Docinhos[i] == 1) {
                     var newButton = Instantiate(buttonInventary);
@@ -305,7 +305,7 @@ public partial class GameManager : MonoBehaviour {
 
             }
         }
-        else if (inventory_1ORLoja0 == 1)
+        else if (inventory_0ORLoja1 == 1)
         {
             foreach (var VARIABLE in MakeButtonDetalhesDocinhos) {
                 if (_DetalheBuyList_Docinhos[i] == 0) {
@@ -334,10 +334,10 @@ public partial class GameManager : MonoBehaviour {
     /// Owned team details share parent_Detalhes. Unowned ones go to parent_Detalhes_Times. Mode 0
     /// shows flag 1 and mode 1 shows flag 0.
     /// </summary>
-    private void MakeColecao_Detalhe_Times(int inventory_1ORLoja0)
+    private void MakeColecao_Detalhe_Times(int inventory_0ORLoja1)
     {
         int i = 0;
-        if (inventory_1ORLoja0 == 0) {
+        if (inventory_0ORLoja1 == 0) {
             foreach (var VARIABLE in MakeButtonDetalhesTimes) {
                 if (_DetalheBuyList_Time[i] == 1) {
                     var newButton = Instantiate(buttonInventary);
@@ -358,7 +358,7 @@ public partial class GameManager : MonoBehaviour {
 
             }
         }
-        else if (inventory_1ORLoja0 == 1)
+        else if (inventory_0ORLoja1 == 1)
         {
             foreach (var VARIABLE in MakeButtonDetalhesTimes) {
                 if (_DetalheBuyList_Time[i] == 0) {
@@ -388,10 +388,10 @@ public partial class GameManager : MonoBehaviour {
     /// Owned elemental papers join the shared paper inventory panel, and unowned ones go to the
     /// elemental panel. Mode 0 shows flag 1, mode 1 shows flag 0, and any other mode shows nothing.
     /// </summary>
-    private void MakeColecao_Papel_Elemental(int inventory_1ORLoja0)
+    private void MakeColecao_Papel_Elemental(int inventory_0ORLoja1)
     {
         int i = 0;
-        if (inventory_1ORLoja0 == 0) {
+        if (inventory_0ORLoja1 == 0) {
             foreach (var VARIABLE in MakeButtonBuyElemental) {
                 if (_PapelBuyListColecaoElemental[i] == 1) {
                     var newButton = Instantiate(buttonInventary);
@@ -413,7 +413,7 @@ public partial class GameManager : MonoBehaviour {
 
             }
         }
-        else if (inventory_1ORLoja0 == 1)
+        else if (inventory_0ORLoja1 == 1)
         {
             foreach (var VARIABLE in MakeButtonBuyElemental) {
                 if (_PapelBuyListColecaoElemental[i] == 0) {
@@ -442,10 +442,10 @@ public partial class GameManager : MonoBehaviour {
     /// Owned mosaic papers join the shared paper inventory panel, and unowned ones go to the mosaic
     /// panel. The flag list is indexed in step with MakeButtonBuyMosaico.
     /// </summary>
-    private void MakeColecao_Papel_Mosaico(int inventory_1ORLoja0)
+    private void MakeColecao_Papel_Mosaico(int inventory_0ORLoja1)
     {
         int i = 0;
-        if (inventory_1ORLoja0 == 0) {
+        if (inventory_0ORLoja1 == 0) {
             foreach (var VARIABLE in MakeButtonBuyMosaico) {
                 if (_PapelBuyListColecaoMosaico[i] == 1) {
                     var newButton = Instantiate(buttonInventary);
@@ -467,7 +467,7 @@ public partial class GameManager : MonoBehaviour {
 
             }
         }
-        else if (inventory_1ORLoja0 == 1)
+        else if (inventory_0ORLoja1 == 1)
         {
             foreach (var VARIABLE in MakeButtonBuyMosaico) {
                 if (_PapelBuyListColecaoMosaico[i] == 0) {
@@ -497,10 +497,10 @@ public partial class GameManager : MonoBehaviour {
     /// Same split for the first random collection: flag 1 goes to the shared paper inventory in
     /// mode 0, and flag 0 goes to its own panel in mode 1.
     /// </summary>
-    private void MakeColecao_Papel_Random1(int inventory_1ORLoja0)
+    private void MakeColecao_Papel_Random1(int inventory_0ORLoja1)
     {
         int i = 0;
-        if (inventory_1ORLoja0 == 0) {
+        if (inventory_0ORLoja1 == 0) {
             foreach (var VARIABLE in MakeButtonBuyColecaoRandom1) {
                 if (_PapelBuyListColecaoRandom1[i] == 1) {
                     var newButton = Instantiate(buttonInventary);
@@ -522,7 +522,7 @@ public partial class GameManager : MonoBehaviour {
 
             }
         }
-        else if (inventory_1ORLoja0 == 1)
+        else if (inventory_0ORLoja1 == 1)
         {
             foreach (var VARIABLE in MakeButtonBuyColecaoRandom1) {
                 if (_PapelBuyListColecaoRandom1[i] == 0) {
@@ -552,10 +552,10 @@ public partial class GameManager : MonoBehaviour {
     /// Same split for the second random collection. Its flag list must be at least as long as
     /// MakeButtonBuyColecaoRandom2.
     /// </summary>
-    private void MakeColecao_Papel_Random2(int inventory_1ORLoja0)
+    private void MakeColecao_Papel_Random2(int inventory_0ORLoja1)
     {
         int i = 0;
-        if (inventory_1ORLoja0 == 0) {
+        if (inventory_0ORLoja1 == 0) {
             foreach (var VARIABLE in MakeButtonBuyColecaoRandom2) {
                 if (_PapelBuyListColecaoRandom2[i] == 1) {
                     var newButton = Instantiate(buttonInventary);
@@ -577,7 +577,7 @@ public partial class GameManager : MonoBehaviour {
 
             }
         }
-        else if (inventory_1ORLoja0 == 1)
+        else if (inventory_0ORLoja1 == 1)
         {
             foreach (var VARIABLE in MakeButtonBuyColecaoRandom2) {
                 if (_PapelBuyListColecaoRandom2[i] == 0) {
@@ -607,10 +607,10 @@ public partial class GameManager : MonoBehaviour {
     /// Same split for the colour collection: owned entries go to the shared paper panel, unowned
     /// ones to parentPapelInventarioColecaoCores.
     /// </summary>
-    private void MakeColecao_Papel_Cores(int inventory_1ORLoja0)
+    private void MakeColecao_Papel_Cores(int inventory_0ORLoja1)
     {
         int i = 0;
-        if (inventory_1ORLoja0 == 0) {
+        if (inventory_0ORLoja1 == 0) {
             foreach (var VARIABLE in MakeButtonBuyColecaoCores) {
                 if (_PapelBuyListColecaoCores[i] == 1) {
                     print("here");
@@ -633,7 +633,7 @@ public partial class GameManager : MonoBehaviour {
 
             }
         }
-        else if (inventory_1ORLoja0 == 1)
+        else if (inventory_0ORLoja1 == 1)
         {
             foreach (var VARIABLE in MakeButtonBuyColecaoCores) {
                 if (_PapelBuyListColecaoCores[i] == 0) {
@@ -665,10 +665,10 @@ public partial class GameManager : MonoBehaviour {
     /// Same split for the heroes collection: owned entries go to the shared paper panel, unowned
     /// ones to parentPapelInventarioColecaoHerois.
     /// </summary>
-    private void MakeColecao_Papel_Heroi(int inventory_1ORLoja0)
+    private void MakeColecao_Papel_Heroi(int inventory_0ORLoja1)
     {
         int i = 0;
-        if (inventory_1ORLoja0 == 0) {
+        if (inventory_0ORLoja1 == 0) {
             foreach (var VARIABLE in MakeButtonBuyColecaoHerois) {
                 if (_PapelBuyListColecaoHerois[i] == 1) {
                     var newButton = Instantiate(buttonInventary);
@@ -690,7 +690,7 @@ public partial class GameManager : MonoBehaviour {
 
             }
         }
-        else if (inventory_1ORLoja0 == 1)
+        else if (inventory_0ORLoja1 == 1)
         {
             foreach (var VARIABLE in MakeButtonBuyColecaoHerois) {
                 if (_PapelBuyListColecaoHerois[i] == 0) {
