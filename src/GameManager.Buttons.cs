@@ -18,7 +18,7 @@ public partial class GameManager : MonoBehaviour {
         
         // i is the entry's position in MakeButtonLinhas, so _LinhaBuyList must be parallel to it
         // and at least as long. Indexing past its end throws.
-        foreach (var VARIABLE in MakeButtonLinhas)
+        foreach (var item in MakeButtonLinhas)
         {
             if (_LinhaBuyList[i] == 1) {
                 // Instantiate with no parent creates the clone at the scene root until SetParent
@@ -27,10 +27,10 @@ public partial class GameManager : MonoBehaviour {
                 // The prefab must carry an InventoryButton component; otherwise script is null and
                 // the next line throws.
                 var script = newButton.GetComponent<InventoryButton>();
-                script.Y_Item_image.sprite = VARIABLE.Background;
-                script.Y_Colecao.sprite = VARIABLE.ColecaoItem;
-                script.Y_Raridade.sprite = VARIABLE.Raridade;
-                script.Y_ButtonEvent.onClick = VARIABLE.b_event;
+                script.Y_Item_image.sprite = item.Background;
+                script.Y_Colecao.sprite = item.ColecaoItem;
+                script.Y_Raridade.sprite = item.Raridade;
+                script.Y_ButtonEvent.onClick = item.b_event;
 
                 // SetParent keeps the world position, rotation and scale by default. The local
                 // values are therefore reset only after parenting; set before it, they would be
@@ -57,14 +57,14 @@ public partial class GameManager : MonoBehaviour {
     private void MakeInventoryButtonDefault()
     {
 
-        foreach (var VARIABLE in PipasDefault)
+        foreach (var item in PipasDefault)
         {
                 var newButton = Instantiate(buttonInventary);
                 var script = newButton.GetComponent<InventoryButton>();
-                script.Y_Item_image.sprite = VARIABLE.Background;
-                script.Y_Colecao.sprite = VARIABLE.ColecaoItem;
-                script.Y_Raridade.sprite = VARIABLE.Raridade;
-                script.Y_ButtonEvent.onClick = VARIABLE.b_event;
+                script.Y_Item_image.sprite = item.Background;
+                script.Y_Colecao.sprite = item.ColecaoItem;
+                script.Y_Raridade.sprite = item.Raridade;
+                script.Y_ButtonEvent.onClick = item.b_event;
 
                 newButton.transform.SetParent(parentPapelInventario);
 
@@ -84,14 +84,14 @@ public partial class GameManager : MonoBehaviour {
     private void MakeInventoryButtonDefaultLINHAS()
     {
 
-        foreach (var VARIABLE in LinhasDefault)
+        foreach (var item in LinhasDefault)
         {
             var newButton = Instantiate(buttonInventary);
             var script = newButton.GetComponent<InventoryButton>();
-            script.Y_Item_image.sprite = VARIABLE.Background;
-            script.Y_Colecao.sprite = VARIABLE.ColecaoItem;
-            script.Y_Raridade.sprite = VARIABLE.Raridade;
-            script.Y_ButtonEvent.onClick = VARIABLE.b_event;
+            script.Y_Item_image.sprite = item.Background;
+            script.Y_Colecao.sprite = item.ColecaoItem;
+            script.Y_Raridade.sprite = item.Raridade;
+            script.Y_ButtonEvent.onClick = item.b_event;
 
             newButton.transform.SetParent(parentLinhasInventario);
 
@@ -112,17 +112,17 @@ public partial class GameManager : MonoBehaviour {
     private void MakeInventoryButton() {
         int i = 0;
 
-        foreach (var VARIABLE in MakeButtonBuy)
+        foreach (var item in MakeButtonBuy)
         {
 
             if (_PapelBuyList[i]==1)
             {
                 var newButton = Instantiate(buttonInventary);
                 var script = newButton.GetComponent<InventoryButton>();
-                script.Y_Item_image.sprite = VARIABLE.Background;
-                script.Y_Colecao.sprite = VARIABLE.ColecaoItem;
-                script.Y_Raridade.sprite = VARIABLE.Raridade;
-                script.Y_ButtonEvent.onClick = VARIABLE.b_event;
+                script.Y_Item_image.sprite = item.Background;
+                script.Y_Colecao.sprite = item.ColecaoItem;
+                script.Y_Raridade.sprite = item.Raridade;
+                script.Y_ButtonEvent.onClick = item.b_event;
 
                 newButton.transform.SetParent(parentPapelInventario);
 
@@ -146,17 +146,17 @@ public partial class GameManager : MonoBehaviour {
 
         // _PapelBuyListTimes must have at least as many entries as MakeButtonBuyTimes, or indexing
         // throws.
-        foreach (var VARIABLE in MakeButtonBuyTimes)
+        foreach (var item in MakeButtonBuyTimes)
         {
 
             if (_PapelBuyListTimes[i]==1)
             {
                 var newButton = Instantiate(buttonInventary);
                 var script = newButton.GetComponent<InventoryButton>();
-                script.Y_Item_image.sprite = VARIABLE.Background;
-                script.Y_Colecao.sprite = VARIABLE.ColecaoItem;
-                script.Y_Raridade.sprite = VARIABLE.Raridade;
-                script.Y_ButtonEvent.onClick = VARIABLE.b_event;
+                script.Y_Item_image.sprite = item.Background;
+                script.Y_Colecao.sprite = item.ColecaoItem;
+                script.Y_Raridade.sprite = item.Raridade;
+                script.Y_ButtonEvent.onClick = item.b_event;
 
                 newButton.transform.SetParent(parentPapelInventario);
 
@@ -178,14 +178,14 @@ public partial class GameManager : MonoBehaviour {
         // One counter serves whichever branch runs, since exactly one branch runs per call.
         int i = 0;
         if (inventory_0ORLoja1 == 0) {
-            foreach (var VARIABLE in MakeButtonBuyNatal) {
+            foreach (var item in MakeButtonBuyNatal) {
                 if (_PapelBuyListColecaoNatal[i] == 1) {
                     var newButton = Instantiate(buttonInventary);
                     var script = newButton.GetComponent<InventoryButton>();
-                    script.Y_Item_image.sprite = VARIABLE.Background;
-                    script.Y_Colecao.sprite = VARIABLE.ColecaoItem;
-                    script.Y_Raridade.sprite = VARIABLE.Raridade;
-                    script.Y_ButtonEvent.onClick = VARIABLE.b_event;
+                    script.Y_Item_image.sprite = item.Background;
+                    script.Y_Colecao.sprite = item.ColecaoItem;
+                    script.Y_Raridade.sprite = item.Raridade;
+                    script.Y_ButtonEvent.onClick = item.b_event;
 
                     newButton.transform.SetParent(parentPapelInventario);
 
@@ -201,14 +201,14 @@ public partial class GameManager : MonoBehaviour {
         }
         else if (inventory_0ORLoja1 == 1)
         {
-            foreach (var VARIABLE in MakeButtonBuyNatal) {
+            foreach (var item in MakeButtonBuyNatal) {
                 if (_PapelBuyListColecaoNatal[i] == 0) {
                     var newButton = Instantiate(buttonInventary);
                     var script = newButton.GetComponent<InventoryButton>();
-                    script.Y_Item_image.sprite = VARIABLE.Background;
-                    script.Y_Colecao.sprite = VARIABLE.ColecaoItem;
-                    script.Y_Raridade.sprite = VARIABLE.Raridade;
-                    script.Y_ButtonEvent.onClick = VARIABLE.b_event;
+                    script.Y_Item_image.sprite = item.Background;
+                    script.Y_Colecao.sprite = item.ColecaoItem;
+                    script.Y_Raridade.sprite = item.Raridade;
+                    script.Y_ButtonEvent.onClick = item.b_event;
 
                     newButton.transform.SetParent(parentPapelInventarioColecaoNatal);
 
@@ -232,14 +232,14 @@ public partial class GameManager : MonoBehaviour {
         // _DetalheBuyList_Default must be parallel to MakeButtonDetalhes and at least as long.
         int i = 0;
         if (inventory_0ORLoja1 == 0) {
-            foreach (var VARIABLE in MakeButtonDetalhes) {
+            foreach (var item in MakeButtonDetalhes) {
                 if (_DetalheBuyList_Default[i] == 1) {
                     var newButton = Instantiate(buttonInventary);
                     var script = newButton.GetComponent<InventoryButton>();
-                    script.Y_Item_image.sprite = VARIABLE.Background;
-                    script.Y_Colecao.sprite = VARIABLE.ColecaoItem;
-                    script.Y_Raridade.sprite = VARIABLE.Raridade;
-                    script.Y_ButtonEvent.onClick = VARIABLE.b_event;
+                    script.Y_Item_image.sprite = item.Background;
+                    script.Y_Colecao.sprite = item.ColecaoItem;
+                    script.Y_Raridade.sprite = item.Raridade;
+                    script.Y_ButtonEvent.onClick = item.b_event;
 
                     newButton.transform.SetParent(parent_Detalhes);
 
@@ -254,14 +254,14 @@ public partial class GameManager : MonoBehaviour {
         }
         else if (inventory_0ORLoja1 == 1)
         {
-            foreach (var VARIABLE in MakeButtonDetalhes) {
+            foreach (var item in MakeButtonDetalhes) {
                 if (_DetalheBuyList_Default[i] == 0) {
                     var newButton = Instantiate(buttonInventary);
                     var script = newButton.GetComponent<InventoryButton>();
-                    script.Y_Item_image.sprite = VARIABLE.Background;
-                    script.Y_Colecao.sprite = VARIABLE.ColecaoItem;
-                    script.Y_Raridade.sprite = VARIABLE.Raridade;
-                    script.Y_ButtonEvent.onClick = VARIABLE.b_event;
+                    script.Y_Item_image.sprite = item.Background;
+                    script.Y_Colecao.sprite = item.ColecaoItem;
+                    script.Y_Raridade.sprite = item.Raridade;
+                    script.Y_ButtonEvent.onClick = item.b_event;
 
                     newButton.transform.SetParent(parent_Detalhes);
 
@@ -285,14 +285,14 @@ public partial class GameManager : MonoBehaviour {
     {
         int i = 0;
         if (inventory_0ORLoja1 == 0) {
-            foreach (var VARIABLE in MakeButtonDetalhesDocinhos) {
+            foreach (var item in MakeButtonDetalhesDocinhos) {
                 if (_DetalheBuyList_Docinhos[i] == 1) {
                     var newButton = Instantiate(buttonInventary);
                     var script = newButton.GetComponent<InventoryButton>();
-                    script.Y_Item_image.sprite = VARIABLE.Background;
-                    script.Y_Colecao.sprite = VARIABLE.ColecaoItem;
-                    script.Y_Raridade.sprite = VARIABLE.Raridade;
-                    script.Y_ButtonEvent.onClick = VARIABLE.b_event;
+                    script.Y_Item_image.sprite = item.Background;
+                    script.Y_Colecao.sprite = item.ColecaoItem;
+                    script.Y_Raridade.sprite = item.Raridade;
+                    script.Y_ButtonEvent.onClick = item.b_event;
 
                     newButton.transform.SetParent(parent_Detalhes);
 
@@ -307,14 +307,14 @@ public partial class GameManager : MonoBehaviour {
         }
         else if (inventory_0ORLoja1 == 1)
         {
-            foreach (var VARIABLE in MakeButtonDetalhesDocinhos) {
+            foreach (var item in MakeButtonDetalhesDocinhos) {
                 if (_DetalheBuyList_Docinhos[i] == 0) {
                     var newButton = Instantiate(buttonInventary);
                     var script = newButton.GetComponent<InventoryButton>();
-                    script.Y_Item_image.sprite = VARIABLE.Background;
-                    script.Y_Colecao.sprite = VARIABLE.ColecaoItem;
-                    script.Y_Raridade.sprite = VARIABLE.Raridade;
-                    script.Y_ButtonEvent.onClick = VARIABLE.b_event;
+                    script.Y_Item_image.sprite = item.Background;
+                    script.Y_Colecao.sprite = item.ColecaoItem;
+                    script.Y_Raridade.sprite = item.Raridade;
+                    script.Y_ButtonEvent.onClick = item.b_event;
 
                     newButton.transform.SetParent(parent_Detalhes_Docinhos);
 
@@ -338,14 +338,14 @@ public partial class GameManager : MonoBehaviour {
     {
         int i = 0;
         if (inventory_0ORLoja1 == 0) {
-            foreach (var VARIABLE in MakeButtonDetalhesTimes) {
+            foreach (var item in MakeButtonDetalhesTimes) {
                 if (_DetalheBuyList_Time[i] == 1) {
                     var newButton = Instantiate(buttonInventary);
                     var script = newButton.GetComponent<InventoryButton>();
-                    script.Y_Item_image.sprite = VARIABLE.Background;
-                    script.Y_Colecao.sprite = VARIABLE.ColecaoItem;
-                    script.Y_Raridade.sprite = VARIABLE.Raridade;
-                    script.Y_ButtonEvent.onClick = VARIABLE.b_event;
+                    script.Y_Item_image.sprite = item.Background;
+                    script.Y_Colecao.sprite = item.ColecaoItem;
+                    script.Y_Raridade.sprite = item.Raridade;
+                    script.Y_ButtonEvent.onClick = item.b_event;
 
                     newButton.transform.SetParent(parent_Detalhes);
 
@@ -360,14 +360,14 @@ public partial class GameManager : MonoBehaviour {
         }
         else if (inventory_0ORLoja1 == 1)
         {
-            foreach (var VARIABLE in MakeButtonDetalhesTimes) {
+            foreach (var item in MakeButtonDetalhesTimes) {
                 if (_DetalheBuyList_Time[i] == 0) {
                     var newButton = Instantiate(buttonInventary);
                     var script = newButton.GetComponent<InventoryButton>();
-                    script.Y_Item_image.sprite = VARIABLE.Background;
-                    script.Y_Colecao.sprite = VARIABLE.ColecaoItem;
-                    script.Y_Raridade.sprite = VARIABLE.Raridade;
-                    script.Y_ButtonEvent.onClick = VARIABLE.b_event;
+                    script.Y_Item_image.sprite = item.Background;
+                    script.Y_Colecao.sprite = item.ColecaoItem;
+                    script.Y_Raridade.sprite = item.Raridade;
+                    script.Y_ButtonEvent.onClick = item.b_event;
 
                     newButton.transform.SetParent(parent_Detalhes_Times);
 
@@ -392,14 +392,14 @@ public partial class GameManager : MonoBehaviour {
     {
         int i = 0;
         if (inventory_0ORLoja1 == 0) {
-            foreach (var VARIABLE in MakeButtonBuyElemental) {
+            foreach (var item in MakeButtonBuyElemental) {
                 if (_PapelBuyListColecaoElemental[i] == 1) {
                     var newButton = Instantiate(buttonInventary);
                     var script = newButton.GetComponent<InventoryButton>();
-                    script.Y_Item_image.sprite = VARIABLE.Background;
-                    script.Y_Colecao.sprite = VARIABLE.ColecaoItem;
-                    script.Y_Raridade.sprite = VARIABLE.Raridade;
-                    script.Y_ButtonEvent.onClick = VARIABLE.b_event;
+                    script.Y_Item_image.sprite = item.Background;
+                    script.Y_Colecao.sprite = item.ColecaoItem;
+                    script.Y_Raridade.sprite = item.Raridade;
+                    script.Y_ButtonEvent.onClick = item.b_event;
 
                     newButton.transform.SetParent(parentPapelInventario);
 
@@ -415,14 +415,14 @@ public partial class GameManager : MonoBehaviour {
         }
         else if (inventory_0ORLoja1 == 1)
         {
-            foreach (var VARIABLE in MakeButtonBuyElemental) {
+            foreach (var item in MakeButtonBuyElemental) {
                 if (_PapelBuyListColecaoElemental[i] == 0) {
                     var newButton = Instantiate(buttonInventary);
                     var script = newButton.GetComponent<InventoryButton>();
-                    script.Y_Item_image.sprite = VARIABLE.Background;
-                    script.Y_Colecao.sprite = VARIABLE.ColecaoItem;
-                    script.Y_Raridade.sprite = VARIABLE.Raridade;
-                    script.Y_ButtonEvent.onClick = VARIABLE.b_event;
+                    script.Y_Item_image.sprite = item.Background;
+                    script.Y_Colecao.sprite = item.ColecaoItem;
+                    script.Y_Raridade.sprite = item.Raridade;
+                    script.Y_ButtonEvent.onClick = item.b_event;
 
                     newButton.transform.SetParent(parentPapelInventarioColecaoElemental);
 
@@ -446,14 +446,14 @@ public partial class GameManager : MonoBehaviour {
     {
         int i = 0;
         if (inventory_0ORLoja1 == 0) {
-            foreach (var VARIABLE in MakeButtonBuyMosaico) {
+            foreach (var item in MakeButtonBuyMosaico) {
                 if (_PapelBuyListColecaoMosaico[i] == 1) {
                     var newButton = Instantiate(buttonInventary);
                     var script = newButton.GetComponent<InventoryButton>();
-                    script.Y_Item_image.sprite = VARIABLE.Background;
-                    script.Y_Colecao.sprite = VARIABLE.ColecaoItem;
-                    script.Y_Raridade.sprite = VARIABLE.Raridade;
-                    script.Y_ButtonEvent.onClick = VARIABLE.b_event;
+                    script.Y_Item_image.sprite = item.Background;
+                    script.Y_Colecao.sprite = item.ColecaoItem;
+                    script.Y_Raridade.sprite = item.Raridade;
+                    script.Y_ButtonEvent.onClick = item.b_event;
 
                     newButton.transform.SetParent(parentPapelInventario);
 
@@ -469,14 +469,14 @@ public partial class GameManager : MonoBehaviour {
         }
         else if (inventory_0ORLoja1 == 1)
         {
-            foreach (var VARIABLE in MakeButtonBuyMosaico) {
+            foreach (var item in MakeButtonBuyMosaico) {
                 if (_PapelBuyListColecaoMosaico[i] == 0) {
                     var newButton = Instantiate(buttonInventary);
                     var script = newButton.GetComponent<InventoryButton>();
-                    script.Y_Item_image.sprite = VARIABLE.Background;
-                    script.Y_Colecao.sprite = VARIABLE.ColecaoItem;
-                    script.Y_Raridade.sprite = VARIABLE.Raridade;
-                    script.Y_ButtonEvent.onClick = VARIABLE.b_event;
+                    script.Y_Item_image.sprite = item.Background;
+                    script.Y_Colecao.sprite = item.ColecaoItem;
+                    script.Y_Raridade.sprite = item.Raridade;
+                    script.Y_ButtonEvent.onClick = item.b_event;
 
                     newButton.transform.SetParent(parentPapelInventarioColecaoMosaico);
 
@@ -501,14 +501,14 @@ public partial class GameManager : MonoBehaviour {
     {
         int i = 0;
         if (inventory_0ORLoja1 == 0) {
-            foreach (var VARIABLE in MakeButtonBuyColecaoRandom1) {
+            foreach (var item in MakeButtonBuyColecaoRandom1) {
                 if (_PapelBuyListColecaoRandom1[i] == 1) {
                     var newButton = Instantiate(buttonInventary);
                     var script = newButton.GetComponent<InventoryButton>();
-                    script.Y_Item_image.sprite = VARIABLE.Background;
-                    script.Y_Colecao.sprite = VARIABLE.ColecaoItem;
-                    script.Y_Raridade.sprite = VARIABLE.Raridade;
-                    script.Y_ButtonEvent.onClick = VARIABLE.b_event;
+                    script.Y_Item_image.sprite = item.Background;
+                    script.Y_Colecao.sprite = item.ColecaoItem;
+                    script.Y_Raridade.sprite = item.Raridade;
+                    script.Y_ButtonEvent.onClick = item.b_event;
 
                     newButton.transform.SetParent(parentPapelInventario);
 
@@ -524,14 +524,14 @@ public partial class GameManager : MonoBehaviour {
         }
         else if (inventory_0ORLoja1 == 1)
         {
-            foreach (var VARIABLE in MakeButtonBuyColecaoRandom1) {
+            foreach (var item in MakeButtonBuyColecaoRandom1) {
                 if (_PapelBuyListColecaoRandom1[i] == 0) {
                     var newButton = Instantiate(buttonInventary);
                     var script = newButton.GetComponent<InventoryButton>();
-                    script.Y_Item_image.sprite = VARIABLE.Background;
-                    script.Y_Colecao.sprite = VARIABLE.ColecaoItem;
-                    script.Y_Raridade.sprite = VARIABLE.Raridade;
-                    script.Y_ButtonEvent.onClick = VARIABLE.b_event;
+                    script.Y_Item_image.sprite = item.Background;
+                    script.Y_Colecao.sprite = item.ColecaoItem;
+                    script.Y_Raridade.sprite = item.Raridade;
+                    script.Y_ButtonEvent.onClick = item.b_event;
 
                     newButton.transform.SetParent(parentPapelInventarioColecaoRandom1);
 
@@ -556,14 +556,14 @@ public partial class GameManager : MonoBehaviour {
     {
         int i = 0;
         if (inventory_0ORLoja1 == 0) {
-            foreach (var VARIABLE in MakeButtonBuyColecaoRandom2) {
+            foreach (var item in MakeButtonBuyColecaoRandom2) {
                 if (_PapelBuyListColecaoRandom2[i] == 1) {
                     var newButton = Instantiate(buttonInventary);
                     var script = newButton.GetComponent<InventoryButton>();
-                    script.Y_Item_image.sprite = VARIABLE.Background;
-                    script.Y_Colecao.sprite = VARIABLE.ColecaoItem;
-                    script.Y_Raridade.sprite = VARIABLE.Raridade;
-                    script.Y_ButtonEvent.onClick = VARIABLE.b_event;
+                    script.Y_Item_image.sprite = item.Background;
+                    script.Y_Colecao.sprite = item.ColecaoItem;
+                    script.Y_Raridade.sprite = item.Raridade;
+                    script.Y_ButtonEvent.onClick = item.b_event;
 
                     newButton.transform.SetParent(parentPapelInventario);
 
@@ -579,14 +579,14 @@ public partial class GameManager : MonoBehaviour {
         }
         else if (inventory_0ORLoja1 == 1)
         {
-            foreach (var VARIABLE in MakeButtonBuyColecaoRandom2) {
+            foreach (var item in MakeButtonBuyColecaoRandom2) {
                 if (_PapelBuyListColecaoRandom2[i] == 0) {
                     var newButton = Instantiate(buttonInventary);
                     var script = newButton.GetComponent<InventoryButton>();
-                    script.Y_Item_image.sprite = VARIABLE.Background;
-                    script.Y_Colecao.sprite = VARIABLE.ColecaoItem;
-                    script.Y_Raridade.sprite = VARIABLE.Raridade;
-                    script.Y_ButtonEvent.onClick = VARIABLE.b_event;
+                    script.Y_Item_image.sprite = item.Background;
+                    script.Y_Colecao.sprite = item.ColecaoItem;
+                    script.Y_Raridade.sprite = item.Raridade;
+                    script.Y_ButtonEvent.onClick = item.b_event;
 
                     newButton.transform.SetParent(parentPapelInventarioColecaoRandom2);
 
@@ -611,15 +611,15 @@ public partial class GameManager : MonoBehaviour {
     {
         int i = 0;
         if (inventory_0ORLoja1 == 0) {
-            foreach (var VARIABLE in MakeButtonBuyColecaoCores) {
+            foreach (var item in MakeButtonBuyColecaoCores) {
                 if (_PapelBuyListColecaoCores[i] == 1) {
                     print("here");
                     var newButton = Instantiate(buttonInventary);
                     var script = newButton.GetComponent<InventoryButton>();
-                    script.Y_Item_image.sprite = VARIABLE.Background;
-                    script.Y_Colecao.sprite = VARIABLE.ColecaoItem;
-                    script.Y_Raridade.sprite = VARIABLE.Raridade;
-                    script.Y_ButtonEvent.onClick = VARIABLE.b_event;
+                    script.Y_Item_image.sprite = item.Background;
+                    script.Y_Colecao.sprite = item.ColecaoItem;
+                    script.Y_Raridade.sprite = item.Raridade;
+                    script.Y_ButtonEvent.onClick = item.b_event;
 
                     newButton.transform.SetParent(parentPapelInventario);
 
@@ -635,14 +635,14 @@ public partial class GameManager : MonoBehaviour {
         }
         else if (inventory_0ORLoja1 == 1)
         {
-            foreach (var VARIABLE in MakeButtonBuyColecaoCores) {
+            foreach (var item in MakeButtonBuyColecaoCores) {
                 if (_PapelBuyListColecaoCores[i] == 0) {
                     var newButton = Instantiate(buttonInventary);
                     var script = newButton.GetComponent<InventoryButton>();
-                    script.Y_Item_image.sprite = VARIABLE.Background;
-                    script.Y_Colecao.sprite = VARIABLE.ColecaoItem;
-                    script.Y_Raridade.sprite = VARIABLE.Raridade;
-                    script.Y_ButtonEvent.onClick = VARIABLE.b_event;
+                    script.Y_Item_image.sprite = item.Background;
+                    script.Y_Colecao.sprite = item.ColecaoItem;
+                    script.Y_Raridade.sprite = item.Raridade;
+                    script.Y_ButtonEvent.onClick = item.b_event;
 
                     newButton.transform.SetParent(parentPapelInventarioColecaoCores);
 
@@ -669,14 +669,14 @@ public partial class GameManager : MonoBehaviour {
     {
         int i = 0;
         if (inventory_0ORLoja1 == 0) {
-            foreach (var VARIABLE in MakeButtonBuyColecaoHerois) {
+            foreach (var item in MakeButtonBuyColecaoHerois) {
                 if (_PapelBuyListColecaoHerois[i] == 1) {
                     var newButton = Instantiate(buttonInventary);
                     var script = newButton.GetComponent<InventoryButton>();
-                    script.Y_Item_image.sprite = VARIABLE.Background;
-                    script.Y_Colecao.sprite = VARIABLE.ColecaoItem;
-                    script.Y_Raridade.sprite = VARIABLE.Raridade;
-                    script.Y_ButtonEvent.onClick = VARIABLE.b_event;
+                    script.Y_Item_image.sprite = item.Background;
+                    script.Y_Colecao.sprite = item.ColecaoItem;
+                    script.Y_Raridade.sprite = item.Raridade;
+                    script.Y_ButtonEvent.onClick = item.b_event;
 
                     newButton.transform.SetParent(parentPapelInventario);
 
@@ -692,14 +692,14 @@ public partial class GameManager : MonoBehaviour {
         }
         else if (inventory_0ORLoja1 == 1)
         {
-            foreach (var VARIABLE in MakeButtonBuyColecaoHerois) {
+            foreach (var item in MakeButtonBuyColecaoHerois) {
                 if (_PapelBuyListColecaoHerois[i] == 0) {
                     var newButton = Instantiate(buttonInventary);
                     var script = newButton.GetComponent<InventoryButton>();
-                    script.Y_Item_image.sprite = VARIABLE.Background;
-                    script.Y_Colecao.sprite = VARIABLE.ColecaoItem;
-                    script.Y_Raridade.sprite = VARIABLE.Raridade;
-                    script.Y_ButtonEvent.onClick = VARIABLE.b_event;
+                    script.Y_Item_image.sprite = item.Background;
+                    script.Y_Colecao.sprite = item.ColecaoItem;
+                    script.Y_Raridade.sprite = item.Raridade;
+                    script.Y_ButtonEvent.onClick = item.b_event;
 
                     newButton.transform.SetParent(parentPapelInventarioColecaoHerois);
 
@@ -723,17 +723,17 @@ public partial class GameManager : MonoBehaviour {
     private void MakeInventoryButtonColecaoRua() {
         int i = 0;
 
-        foreach (var VARIABLE in MakeButtonBuyColecaoRua)
+        foreach (var item in MakeButtonBuyColecaoRua)
         {
 
             if (_PapelBuyListColecaoRua[i]==1)
             {
                 var newButton = Instantiate(buttonInventary);
                 var script = newButton.GetComponent<InventoryButton>();
-                script.Y_Item_image.sprite = VARIABLE.Background;
-                script.Y_Colecao.sprite = VARIABLE.ColecaoItem;
-                script.Y_Raridade.sprite = VARIABLE.Raridade;
-                script.Y_ButtonEvent.onClick = VARIABLE.b_event;
+                script.Y_Item_image.sprite = item.Background;
+                script.Y_Colecao.sprite = item.ColecaoItem;
+                script.Y_Raridade.sprite = item.Raridade;
+                script.Y_ButtonEvent.onClick = item.b_event;
 
                 newButton.transform.SetParent(parentPapelInventarioColecaoRua);
 
@@ -752,7 +752,7 @@ public partial class GameManager : MonoBehaviour {
     private void MakeBuyLinha() {
         int i = 0;
 
-        foreach (var VARIABLE in MakeButtonLinhas)
+        foreach (var item in MakeButtonLinhas)
         {
             // Only exactly 0 counts as unowned. A flag of 2 would hide the line from both shop and
             // inventory.
@@ -760,10 +760,10 @@ public partial class GameManager : MonoBehaviour {
             {
                 var newButton = Instantiate(buttonInventary);
                 var script = newButton.GetComponent<InventoryButton>();
-                script.Y_Item_image.sprite = VARIABLE.Background;
-                script.Y_Colecao.sprite = VARIABLE.ColecaoItem;
-                script.Y_Raridade.sprite = VARIABLE.Raridade;
-                script.Y_ButtonEvent.onClick = VARIABLE.b_event;
+                script.Y_Item_image.sprite = item.Background;
+                script.Y_Colecao.sprite = item.ColecaoItem;
+                script.Y_Raridade.sprite = item.Raridade;
+                script.Y_ButtonEvent.onClick = item.b_event;
 
                 newButton.transform.SetParent(Parent_Linhas);
 
@@ -784,16 +784,16 @@ public partial class GameManager : MonoBehaviour {
     private void MakeBuyButtonColecaoRua() {
         int i = 0;
 
-        foreach (var VARIABLE in MakeButtonBuyColecaoRua)
+        foreach (var item in MakeButtonBuyColecaoRua)
         {
             if (_PapelBuyListColecaoRua[i]==0)
             {
                 var newButton = Instantiate(buttonInventary);
                 var script = newButton.GetComponent<InventoryButton>();
-                script.Y_Item_image.sprite = VARIABLE.Background;
-                script.Y_Colecao.sprite = VARIABLE.ColecaoItem;
-                script.Y_Raridade.sprite = VARIABLE.Raridade;
-                script.Y_ButtonEvent.onClick = VARIABLE.b_event;
+                script.Y_Item_image.sprite = item.Background;
+                script.Y_Colecao.sprite = item.ColecaoItem;
+                script.Y_Raridade.sprite = item.Raridade;
+                script.Y_ButtonEvent.onClick = item.b_event;
 
                 newButton.transform.SetParent(Parent_ColecaoRua);
 
@@ -815,16 +815,16 @@ public partial class GameManager : MonoBehaviour {
         // Holds only the buttons created in this call, so its count is the number of unowned team
         // items right now.
         List<GameObject> times_Itens = new List<GameObject>();
-        foreach (var VARIABLE in MakeButtonBuyTimes)
+        foreach (var item in MakeButtonBuyTimes)
         {
             if (_PapelBuyListTimes[i]==0)
             {
                 var newButton = Instantiate(buttonInventary);
                 var script = newButton.GetComponent<InventoryButton>();
-                script.Y_Item_image.sprite = VARIABLE.Background;
-                script.Y_Colecao.sprite = VARIABLE.ColecaoItem;
-                script.Y_Raridade.sprite = VARIABLE.Raridade;
-                script.Y_ButtonEvent.onClick = VARIABLE.b_event;
+                script.Y_Item_image.sprite = item.Background;
+                script.Y_Colecao.sprite = item.ColecaoItem;
+                script.Y_Raridade.sprite = item.Raridade;
+                script.Y_ButtonEvent.onClick = item.b_event;
 
                 newButton.transform.SetParent(Parent_Times);
 
