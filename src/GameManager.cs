@@ -467,91 +467,91 @@ public partial class GameManager : MonoBehaviour
 		{
 			_PapelBuyList[i] = PlayerPrefs.GetInt("PapelPipa" + i);
 		}
-		for (int j = 0; j < _PapelBuyListTimes.Length; j++)
+		for (int i = 0; i < _PapelBuyListTimes.Length; i++)
 		{
-			_PapelBuyListTimes[j] = PlayerPrefs.GetInt("PapelPipaTimes" + j);
+			_PapelBuyListTimes[i] = PlayerPrefs.GetInt("PapelPipaTimes" + i);
 		}
-		for (int k = 0; k < _PapelBuyListColecaoRua.Length; k++)
+		for (int i = 0; i < _PapelBuyListColecaoRua.Length; i++)
 		{
-			_PapelBuyListColecaoRua[k] = PlayerPrefs.GetInt("PapelPipaColecaoRua" + k);
+			_PapelBuyListColecaoRua[i] = PlayerPrefs.GetInt("PapelPipaColecaoRua" + i);
 		}
-		for (int l = 0; l < _PapelBuyListColecaoHerois.Length; l++)
+		for (int i = 0; i < _PapelBuyListColecaoHerois.Length; i++)
 		{
-			_PapelBuyListColecaoHerois[l] = PlayerPrefs.GetInt("PapelPipaColecaoHerois" + l);
+			_PapelBuyListColecaoHerois[i] = PlayerPrefs.GetInt("PapelPipaColecaoHerois" + i);
 		}
-		for (int m = 0; m < _PapelBuyListColecaoRandom1.Length; m++)
+		for (int i = 0; i < _PapelBuyListColecaoRandom1.Length; i++)
 		{
-			_PapelBuyListColecaoRandom1[m] = PlayerPrefs.GetInt("PapelPipaColecaoRandom1" + m);
+			_PapelBuyListColecaoRandom1[i] = PlayerPrefs.GetInt("PapelPipaColecaoRandom1" + i);
 		}
-		for (int n = 0; n < _PapelBuyListColecaoRandom2.Length; n++)
+		for (int i = 0; i < _PapelBuyListColecaoRandom2.Length; i++)
 		{
-			_PapelBuyListColecaoRandom2[n] = PlayerPrefs.GetInt("PapelPipaColecaoRandom2" + n);
+			_PapelBuyListColecaoRandom2[i] = PlayerPrefs.GetInt("PapelPipaColecaoRandom2" + i);
 		}
-		for (int num = 0; num < _DetalheBuyList_Time.Length; num++)
+		for (int i = 0; i < _DetalheBuyList_Time.Length; i++)
 		{
-			_DetalheBuyList_Time[num] = PlayerPrefs.GetInt("_DetalheBuyList_Time" + num);
+			_DetalheBuyList_Time[i] = PlayerPrefs.GetInt("_DetalheBuyList_Time" + i);
 		}
-		for (int num2 = 0; num2 < _DetalheBuyList_Docinhos.Length; num2++)
+		for (int i = 0; i < _DetalheBuyList_Docinhos.Length; i++)
 		{
-			_DetalheBuyList_Docinhos[num2] = PlayerPrefs.GetInt("_DetalheBuyList_Docinhos" + num2);
+			_DetalheBuyList_Docinhos[i] = PlayerPrefs.GetInt("_DetalheBuyList_Docinhos" + i);
 		}
-		for (int num3 = 0; num3 < _DetalheBuyList_Default.Length; num3++)
+		for (int i = 0; i < _DetalheBuyList_Default.Length; i++)
 		{
-			_DetalheBuyList_Default[num3] = PlayerPrefs.GetInt("_DetalheBuyList_Default" + num3);
+			_DetalheBuyList_Default[i] = PlayerPrefs.GetInt("_DetalheBuyList_Default" + i);
 		}
-		for (int num4 = 0; num4 < _PapelBuyListColecaoCores.Length; num4++)
+		for (int i = 0; i < _PapelBuyListColecaoCores.Length; i++)
 		{
-			_PapelBuyListColecaoCores[num4] = PlayerPrefs.GetInt("PapelPipaColecaoCores" + num4);
+			_PapelBuyListColecaoCores[i] = PlayerPrefs.GetInt("PapelPipaColecaoCores" + i);
 		}
-		for (int num5 = 0; num5 < _PapelBuyListColecaoMosaico.Length; num5++)
+		for (int i = 0; i < _PapelBuyListColecaoMosaico.Length; i++)
 		{
-			_PapelBuyListColecaoMosaico[num5] = PlayerPrefs.GetInt("_PapelBuyListColecaoMosaico" + num5);
+			_PapelBuyListColecaoMosaico[i] = PlayerPrefs.GetInt("_PapelBuyListColecaoMosaico" + i);
 		}
-		for (int num6 = 0; num6 < _PapelBuyListColecaoNatal.Length; num6++)
+		for (int i = 0; i < _PapelBuyListColecaoNatal.Length; i++)
 		{
-			_PapelBuyListColecaoNatal[num6] = PlayerPrefs.GetInt("PapelPipaColecaoNatal" + num6);
+			_PapelBuyListColecaoNatal[i] = PlayerPrefs.GetInt("PapelPipaColecaoNatal" + i);
 		}
-		for (int num7 = 0; num7 < _PapelBuyListColecaoElemental.Length; num7++)
+		for (int i = 0; i < _PapelBuyListColecaoElemental.Length; i++)
 		{
-			_PapelBuyListColecaoElemental[num7] = PlayerPrefs.GetInt("PapelPipaColecaoElemental" + num7);
+			_PapelBuyListColecaoElemental[i] = PlayerPrefs.GetInt("PapelPipaColecaoElemental" + i);
 		}
-		for (int num8 = 0; num8 < _LinhaBuyList.Length; num8++)
+		for (int i = 0; i < _LinhaBuyList.Length; i++)
 		{
-			_LinhaBuyList[num8] = PlayerPrefs.GetInt("Linha" + num8);
+			_LinhaBuyList[i] = PlayerPrefs.GetInt("Linha" + i);
 		}
-		for (int num9 = 0; num9 < _LinhaAtributosBuyList.Length; num9++)
+		for (int i = 0; i < _LinhaAtributosBuyList.Length; i++)
 		{
-			_LinhaAtributosBuyList[num9] = PlayerPrefs.GetInt("Linha_Atributo" + num9);
+			_LinhaAtributosBuyList[i] = PlayerPrefs.GetInt("Linha_Atributo" + i);
 		}
 		// Because of the write above, `_PipaBuyList[0]` is always 1. Other slots are 0 until a
 		// purchase saves "Pipa" plus the index.
-		for (int num10 = 0; num10 < _PipaBuyList.Length; num10++)
+		for (int i = 0; i < _PipaBuyList.Length; i++)
 		{
-			_PipaBuyList[num10] = PlayerPrefs.GetInt("Pipa" + num10);
+			_PipaBuyList[i] = PlayerPrefs.GetInt("Pipa" + i);
 		}
-		for (int num11 = 0; num11 < _RabiolaBuyList.Length; num11++)
+		for (int i = 0; i < _RabiolaBuyList.Length; i++)
 		{
-			_RabiolaBuyList[num11] = PlayerPrefs.GetInt("Rabiola" + num11);
+			_RabiolaBuyList[i] = PlayerPrefs.GetInt("Rabiola" + i);
 		}
-		for (int num12 = 0; num12 < _RabiolaBuyList_Colors.Length; num12++)
+		for (int i = 0; i < _RabiolaBuyList_Colors.Length; i++)
 		{
-			_RabiolaBuyList_Colors[num12] = PlayerPrefs.GetInt("Rabiola_Color" + num12);
+			_RabiolaBuyList_Colors[i] = PlayerPrefs.GetInt("Rabiola_Color" + i);
 		}
-		for (int num13 = 0; num13 < _CarretelBuyList.Length; num13++)
+		for (int i = 0; i < _CarretelBuyList.Length; i++)
 		{
-			_CarretelBuyList[num13] = PlayerPrefs.GetInt("Carretel" + num13);
+			_CarretelBuyList[i] = PlayerPrefs.GetInt("Carretel" + i);
 		}
-		for (int num14 = 0; num14 < _CarretelBuyList_04.Length; num14++)
+		for (int i = 0; i < _CarretelBuyList_04.Length; i++)
 		{
-			_CarretelBuyList_04[num14] = PlayerPrefs.GetInt("Carretel_04" + num14);
+			_CarretelBuyList_04[i] = PlayerPrefs.GetInt("Carretel_04" + i);
 		}
-		for (int num15 = 0; num15 < _CarretelBuyList_Estilizado.Length; num15++)
+		for (int i = 0; i < _CarretelBuyList_Estilizado.Length; i++)
 		{
-			_CarretelBuyList_Estilizado[num15] = PlayerPrefs.GetInt("Carretel_Estilizado" + num15);
+			_CarretelBuyList_Estilizado[i] = PlayerPrefs.GetInt("Carretel_Estilizado" + i);
 		}
-		for (int num16 = 0; num16 < _CarretelBuyList_Times.Length; num16++)
+		for (int i = 0; i < _CarretelBuyList_Times.Length; i++)
 		{
-			_CarretelBuyList_Times[num16] = PlayerPrefs.GetInt("Carretel_Time" + num16);
+			_CarretelBuyList_Times[i] = PlayerPrefs.GetInt("Carretel_Time" + i);
 		}
 		// `LoadInfo` runs only in these four scenes.
 		if (Application.loadedLevelName == "Build" || Application.loadedLevelName == "Inventario" || Application.loadedLevelName == "Festival" || Application.loadedLevelName == "Festival3D")
