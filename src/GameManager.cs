@@ -619,20 +619,16 @@ public partial class GameManager : MonoBehaviour
 	{
 		if (Zone == 0)
 		{
-			string text = "defaultZone";
-			if (string.IsNullOrEmpty(text))
-			{
-				text = null;
-			}
+			string zoneId = "defaultZone";
 			ShowOptions showOptions = new ShowOptions();
 			// `pause = true` pauses the game while the Unity ad is on screen.
 			showOptions.pause = true;
 			showOptions.resultCallback = HandleShowResult;
-			if (Advertisement.isReady(text))
+			if (Advertisement.isReady(zoneId))
 			{
-				Advertisement.Show(text, showOptions);
+				Advertisement.Show(zoneId, showOptions);
 			}
-			else if (!Advertisement.isReady(text))
+			else if (!Advertisement.isReady(zoneId))
 			{
 				// When Unity Ads has nothing ready, a StartApp ad is shown instead. Its result
 				// does not pass through `HandleShowResult`. The second `loadAd` requests the next
@@ -644,19 +640,15 @@ public partial class GameManager : MonoBehaviour
 		}
 		else if (Zone == 1)
 		{
-			string text2 = "rewardedVideoZone";
-			if (string.IsNullOrEmpty(text2))
+			string zoneId = "rewardedVideoZone";
+			ShowOptions showOptions = new ShowOptions();
+			showOptions.pause = true;
+			showOptions.resultCallback = HandleShowResult2;
+			if (Advertisement.isReady(zoneId))
 			{
-				text2 = null;
+				Advertisement.Show(zoneId, showOptions);
 			}
-			ShowOptions showOptions2 = new ShowOptions();
-			showOptions2.pause = true;
-			showOptions2.resultCallback = HandleShowResult2;
-			if (Advertisement.isReady(text2))
-			{
-				Advertisement.Show(text2, showOptions2);
-			}
-			else if (!Advertisement.isReady(text2))
+			else if (!Advertisement.isReady(zoneId))
 			{
 				// StartApp fallback for the rewarded zone. It sets `addGold` rather than calling
 				// `HandleShowResult2`.
@@ -668,16 +660,12 @@ public partial class GameManager : MonoBehaviour
 		}
 		else if (Zone == 2)
 		{
-			string text3 = "defaultZone";
-			if (string.IsNullOrEmpty(text3))
-			{
-				text3 = null;
-			}
-			ShowOptions showOptions3 = new ShowOptions();
-			showOptions3.pause = true;
-			showOptions3.resultCallback = HandleShowResult3;
+			string zoneId = "defaultZone";
+			ShowOptions showOptions = new ShowOptions();
+			showOptions.pause = true;
+			showOptions.resultCallback = HandleShowResult3;
 			// This branch calls `Show` without first checking `isReady`.
-			Advertisement.Show(text3, showOptions3);
+			Advertisement.Show(zoneId, showOptions);
 		}
 	}
 
