@@ -11,7 +11,7 @@ public partial class GameManager : MonoBehaviour
 	private const int CounterReset = 7;
 	public static int counterForAdsStart = 3;
 
-	public static int counterForAds = 7;
+	public static int counterForAds = CounterReset;
 
 	public static int CounterForInsterstial = 2;
 
@@ -572,7 +572,7 @@ public partial class GameManager : MonoBehaviour
 				_Corpos[CurrentPipa].transform.parent.parent.localPosition = PipaPosition + PipaCorrecao;
 			}
 		}
-		if (!(Application.loadedLevelName == "Loja"))
+		if (Application.loadedLevelName != "Loja")
 		{
 			// A value of 0 shows the tail and 1 hides it. Any other value leaves the tail as it is
 			// in the scene.
@@ -598,7 +598,7 @@ public partial class GameManager : MonoBehaviour
 	/// </summary>
 	public static void resetCounter()
 	{
-		counterForAds = 7;
+		counterForAds = CounterReset;
 	}
 
 	/// <summary>
