@@ -8,7 +8,7 @@ using Xunit;
 public class JobsTests : Jogo
 {
 	[Fact]
-	public void Job01_LoadTheSavedGameIntoAScene()
+	public void LoadTheSavedGameIntoAScene()
 	{
 		Guardar(("Dinheiro", 500), ("Ouro", 3), ("PapelPipa1", 1), ("IsDefault", 2), ("SaveCorpo", 1), ("SaveLinhaCorpo", 1),
 			("CurrentLinha", 1), ("CurrentAtributoLinha", 1), ("IsDefaultCarretel", 1), ("CurrentCarretel", 0), ("CurrentPipa", 1));
@@ -26,7 +26,7 @@ public class JobsTests : Jogo
 	}
 
 	[Fact]
-	public void Job02_HomeScreen()
+	public void HomeScreen()
 	{
 		PlayerPrefs.SetString("PlayerName", "Ana");
 
@@ -39,7 +39,7 @@ public class JobsTests : Jogo
 	}
 
 	[Fact]
-	public void Job03_ShopListsWhatIsForSale()
+	public void ShopListsWhatIsForSale()
 	{
 		Guardar(("Dinheiro", 700), ("Ouro", 2), ("PapelPipa0", 1));
 		Social.localUser.authenticated = true;
@@ -55,7 +55,7 @@ public class JobsTests : Jogo
 	}
 
 	[Fact]
-	public void Job04_PreviewAnItemInTheShop()
+	public void PreviewAnItemInTheShop()
 	{
 		Guardar(("Dinheiro", 500));
 		GameManager gm = Cena.Carregar("Loja");
@@ -70,7 +70,7 @@ public class JobsTests : Jogo
 	}
 
 	[Fact]
-	public void Job05_BuyThePreviewedItem()
+	public void BuyThePreviewedItem()
 	{
 		Guardar(("Dinheiro", 150));
 		Social.localUser.authenticated = true;
@@ -87,7 +87,7 @@ public class JobsTests : Jogo
 	}
 
 	[Fact]
-	public void Job06_InventoryListsWhatIsOwned()
+	public void InventoryListsWhatIsOwned()
 	{
 		Guardar(("PapelPipa1", 1), ("Linha0", 1), ("Rabiola3", 1));
 		Social.localUser.authenticated = true;
@@ -102,7 +102,7 @@ public class JobsTests : Jogo
 	}
 
 	[Fact]
-	public void Job07_EquipAnOwnedItemAndKeepItForTheNextScene()
+	public void EquipAnOwnedItemAndKeepItForTheNextScene()
 	{
 		Guardar(("PapelPipaColecaoHerois1", 1), ("Linha1", 1), ("Pipa1", 1), ("Carretel_Time1", 1), ("Linha_Atributo1", 1),
 			("Rabiola2", 1), ("_DetalheBuyList_Default1", 1));
@@ -130,7 +130,7 @@ public class JobsTests : Jogo
 	}
 
 	[Fact]
-	public void Job08_EquipADefaultPaper()
+	public void EquipADefaultPaper()
 	{
 		GameManager gm = Cena.Carregar("Inventario");
 
@@ -143,7 +143,7 @@ public class JobsTests : Jogo
 	}
 
 	[Fact]
-	public void Job09_PickTheTailColourSlot()
+	public void PickTheTailColourSlot()
 	{
 		Guardar(("Rabiola_Color0", 1), ("Rabiola_Color1", 1));
 		GameManager gm = Cena.Carregar("Inventario");
@@ -162,7 +162,7 @@ public class JobsTests : Jogo
 	}
 
 	[Fact]
-	public void Job10_ShowOrHideTheDecoration()
+	public void ShowOrHideTheDecoration()
 	{
 		GameManager gm = Cena.Carregar("Inventario");
 		GameObject detalhe = gm._Corpos[0].transform.parent.FindChild("Detalhe").gameObject;
@@ -177,7 +177,7 @@ public class JobsTests : Jogo
 	}
 
 	[Fact]
-	public void Job11_ClaimTheGift()
+	public void ClaimTheGift()
 	{
 		GameManager gm = Cena.Carregar("Build");
 
@@ -194,7 +194,7 @@ public class JobsTests : Jogo
 	[InlineData(0, 200, 4)]
 	[InlineData(1, 140, 5)]
 	[InlineData(2, 140, 4)]
-	public void Job12_WatchARewardedAd(int zona, int moedas, int ouro)
+	public void WatchARewardedAd(int zona, int moedas, int ouro)
 	{
 		Guardar(("Dinheiro", 140), ("Ouro", 4));
 		GameManager gm = Cena.Carregar("Build");
@@ -206,7 +206,7 @@ public class JobsTests : Jogo
 	}
 
 	[Fact]
-	public void Job13_AdsOnSceneLoads()
+	public void AdsOnSceneLoads()
 	{
 		Cena.Carregar("Loja");
 		Assert.Contains("[AdMob] shows an interstitial", Saida.ToString());
@@ -217,7 +217,7 @@ public class JobsTests : Jogo
 	}
 
 	[Fact]
-	public void Job14_FlyInTheFestival()
+	public void FlyInTheFestival()
 	{
 		Guardar(("CurrentPipa", 1));
 
@@ -235,7 +235,7 @@ public class JobsTests : Jogo
 	}
 
 	[Fact]
-	public void Job15_KiteMakingScreen()
+	public void KiteMakingScreen()
 	{
 		Guardar(("Dinheiro", 300), ("Ouro", 2), ("PapelPipa0", 1), ("Linha1", 1));
 
@@ -248,7 +248,7 @@ public class JobsTests : Jogo
 	}
 
 	[Fact]
-	public void Job16_SoundOnOrOff()
+	public void SoundOnOrOff()
 	{
 		GameManager gm = Cena.Carregar("Build");
 		Assert.Equal(1f, AudioListener.volume);
@@ -263,7 +263,7 @@ public class JobsTests : Jogo
 	}
 
 	[Fact]
-	public void Job17_OpenTheGamesPageOrAnAddress()
+	public void OpenTheGamesPageOrAnAddress()
 	{
 		GameManager gm = Cena.Carregar("Build");
 
@@ -275,7 +275,7 @@ public class JobsTests : Jogo
 	}
 
 	[Fact]
-	public void Job18_ResetTheProgress()
+	public void ResetTheProgress()
 	{
 		Guardar(("Dinheiro", 5), ("PapelPipa1", 1), ("PapelPipaTimes0", 1), ("Linha0", 1), ("Pipa1", 1));
 		GameManager gm = Cena.Carregar("Build");
